@@ -1,0 +1,106 @@
+using System;
+using System.Drawing;
+using System.Security.Principal;
+using System.Windows.Forms;
+
+namespace teltaZa
+{
+	public partial class Form1 : Form
+	{
+		private void Form1_Load(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// Both fields are disabled and repainted before the check so they cannot be edited while
+		/// it runs.
+		/// </summary>
+		private void picturePBOk_Click(object sender, EventArgs e)
+		{
+			bool flag = true;
+			this.editUserName.Enabled = false;
+			this.editPassword.Enabled = false;
+			this.editUserName.Refresh();
+			this.editPassword.Refresh();
+			if (this.Check_Auth() == flag)
+			{
+				// Close takes effect after this handler returns, so the fields are still
+				// re-enabled below on success.
+				base.Close();
+			}
+			this.editUserName.Enabled = true;
+			this.editPassword.Enabled = true;
+            this.editUserName.Focus();
+            this.editUserName.Select();
+		}
+
+		private void picturePBOk_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.picturePBOk.Image = (System.Drawing.Image)this.myRes.GetObject("ok.down");
+		}
+
+		private void picturePBExit_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.picturePBExit.Image = (System.Drawing.Image)this.myRes.GetObject("exit.down");
+		}
+
+        private void picturePBExit_Click(object sender, EventArgs e)
+		{
+			base.Close();
+		}
+
+		private void picturePB_MouseUp(object sender, MouseEventArgs e)
+		{
+			// Clearing Image brings back the normal BackgroundImage under the pressed picture.
+			if (((PictureBox)sender).Image != null)
+			{
+				((PictureBox)sender).Image = null;
+			}
+		}
+
+		private void picturePB_Leave(object sender, EventArgs e)
+		{
+			global::System.Drawing.Color transparent = global::System.Drawing.Color.Transparent;
+			((PictureBox)sender).BackColor = transparent;
+		}
+
+        private void ShortCut_F7(object sender, KeyEventArgs e)
+		{
+			// Fires for any focused control because the form sets KeyPreview to true.
+			if (e.KeyCode == global::System.Windows.Forms.Keys.F7 || e.KeyCode == global::System.Windows.Forms.Keys.Escape)
+			{
+				base.Close();
+			}
+		}
+
+		private void editPassword_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			bool flag = true;
+			// Enter on the password field submits, with the same disable, check and close steps as
+			// the OK picture.
+			if (e.KeyChar == '\r')
+			{
+				this.editUserName.Enabled = false;
+				this.editPassword.Enabled = false;
+				this.editUserName.Refresh();
+				this.editPassword.Refresh();
+				if (this.Check_Auth() == flag)
+				{
+					base.Close();
+				}
+				this.editUserName.Enabled = true;
+				this.editPassword.Enabled = true;
+				this.editUserName.Select();
+			}
+		}
+
+		private void editUserName_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == '\r')
+			{
+				// Enter on the name field only moves focus to the password and checks nothing.
+				this.editPassword.Select();
+			}
+		}
+	}
+}
