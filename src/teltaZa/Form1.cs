@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Windows.Forms;
 
@@ -7,6 +9,39 @@ namespace teltaZa
 {
 	public partial class Form1 : Form
 	{
+		public Form1()
+		{
+			this.InitializeComponent();
+			this.myRes = new System.Resources.ResourceManager(typeof(Form1));
+		}
+
+		/// <summary>
+		/// Signs in through the system's LogonUserW with the two fields as wide strings; on failure
+		/// the system's message for the error stands in labelMsg.
+		/// </summary>
+		private unsafe bool Check_Auth()
+		{
+			char* username;
+			char* password;
+			void* token = null;
+			using (msclr.interop.marshal_context context = new msclr.interop.marshal_context())
+			{
+				context._clean_up_list.AddLast(new msclr.interop.UnicodeStringMarshaler(&username, this.editUserName.Text));
+				context._clean_up_list.AddLast(new msclr.interop.UnicodeStringMarshaler(&password, this.editPassword.Text));
+				// A null domain names the local machine; 2 and 0 are LOGON32_LOGON_INTERACTIVE and LOGON32_PROVIDER_DEFAULT.
+				Module1.qs = Module1.LogonUserW(username, null, password, 2, 0, &token) != 0;
+				if (Module1.qs)
+				{
+					Module1.CloseHandle(token);
+				}
+				else
+				{
+					this.labelMsg.Text = new Win32Exception(Marshal.GetLastWin32Error()).Message;
+				}
+			}
+			return Module1.qs;
+		}
+
 		private void Form1_Load(object sender, EventArgs e)
 		{
 		}

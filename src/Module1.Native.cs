@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+	// Set by Form1.Check_Auth: true once the system's sign-in accepted the account.
+	internal static bool qs;
+
+	[STAThread]
+	internal static int Main()
+	{
+		Application.Run(new teltaZa.Form1());
+		return isCheckAuth() ? 0 : 1;
+	}
+
+	internal unsafe static void ajp(void* ptr)
+	{
+		Marshal.FreeHGlobal((IntPtr)ptr);
+	}
+
+	internal unsafe static void adt(std.NativeCopyable* target, std.NativeCopyable* pointer)
+	{
+		*target = *pointer;
+	}
+
+	internal unsafe static void ads(std.NativeRef* target, std.NativeRef* pointer)
+	{
+		*target = *pointer;
+	}
+
+	internal unsafe static void aju(std.NativeSlot* target, std.NativeSlot* pointer)
+	{
+		*target = *pointer;
+	}
+
+	internal unsafe static void ajv(std.NativeSlot* target)
+	{
+		*target = default(std.NativeSlot);
+	}
+
+	internal unsafe static void ajm(std.NativeValue* target, std.NativeValue* pointer)
+	{
+		*target = *pointer;
+	}
+
+	internal unsafe static void ajn(std.NativeValue* target)
+	{
+		*target = default(std.NativeValue);
+	}
+
+	[DllImport("advapi32.dll", SetLastError = true)]
+	internal unsafe static extern int LogonUserW(char* username, char* domain, char* password, int logonType, int logonProvider, void** token);
+
+	[DllImport("kernel32.dll", SetLastError = true)]
+	internal unsafe static extern int CloseHandle(void* handle);
+}
