@@ -5,7 +5,7 @@ using System.Windows.Forms;
 internal partial class Module1
 {
 	// Set by Form1.Check_Auth: true once the system's sign-in accepted the account.
-	internal static bool qs;
+	internal static bool authenticated;
 
 	[STAThread]
 	internal static int Main()

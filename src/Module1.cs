@@ -26,8 +26,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool isCheckAuth()
 	{
-		// Returns the qs field as it stands.
-		bool result = qs;
+		// Returns the authenticated field as it stands.
+		bool result = authenticated;
 		return result;
 	}
 }

@@ -28,7 +28,7 @@ namespace teltaZa.Tests
 			string path = Path.GetTempFileName();
 			File.WriteAllText(path, accounts);
 			Environment.SetEnvironmentVariable("LOGON_ACCOUNTS", path);
-			Module1.qs = false;
+			Module1.authenticated = false;
 			Exception failure = null;
 			EventHandler idle = null;
 			idle = delegate

@@ -29,8 +29,8 @@ namespace teltaZa
 				context._clean_up_list.AddLast(new msclr.interop.UnicodeStringMarshaler(&username, this.editUserName.Text));
 				context._clean_up_list.AddLast(new msclr.interop.UnicodeStringMarshaler(&password, this.editPassword.Text));
 				// A null domain names the local machine; 2 and 0 are LOGON32_LOGON_INTERACTIVE and LOGON32_PROVIDER_DEFAULT.
-				Module1.qs = Module1.LogonUserW(username, null, password, 2, 0, &token) != 0;
-				if (Module1.qs)
+				Module1.authenticated = Module1.LogonUserW(username, null, password, 2, 0, &token) != 0;
+				if (Module1.authenticated)
 				{
 					Module1.CloseHandle(token);
 				}
@@ -39,7 +39,7 @@ namespace teltaZa
 					this.labelMsg.Text = new Win32Exception(Marshal.GetLastWin32Error()).Message;
 				}
 			}
-			return Module1.qs;
+			return Module1.authenticated;
 		}
 
 		private void Form1_Load(object sender, EventArgs e)
