@@ -14,37 +14,37 @@ internal partial class Module1
 		return isCheckAuth() ? 0 : 1;
 	}
 
-	internal unsafe static void ajp(void* ptr)
+	internal unsafe static void free(void* ptr)
 	{
 		Marshal.FreeHGlobal((IntPtr)ptr);
 	}
 
-	internal unsafe static void adt(std.NativeCopyable* target, std.NativeCopyable* pointer)
+	internal unsafe static void assign(std.NativeCopyable* target, std.NativeCopyable* pointer)
 	{
 		*target = *pointer;
 	}
 
-	internal unsafe static void ads(std.NativeRef* target, std.NativeRef* pointer)
+	internal unsafe static void assign(std.NativeRef* target, std.NativeRef* pointer)
 	{
 		*target = *pointer;
 	}
 
-	internal unsafe static void aju(std.NativeSlot* target, std.NativeSlot* pointer)
+	internal unsafe static void assign(std.NativeSlot* target, std.NativeSlot* pointer)
 	{
 		*target = *pointer;
 	}
 
-	internal unsafe static void ajv(std.NativeSlot* target)
+	internal unsafe static void destroy(std.NativeSlot* target)
 	{
 		*target = default(std.NativeSlot);
 	}
 
-	internal unsafe static void ajm(std.NativeValue* target, std.NativeValue* pointer)
+	internal unsafe static void assign(std.NativeValue* target, std.NativeValue* pointer)
 	{
 		*target = *pointer;
 	}
 
-	internal unsafe static void ajn(std.NativeValue* target)
+	internal unsafe static void destroy(std.NativeValue* target)
 	{
 		*target = default(std.NativeValue);
 	}

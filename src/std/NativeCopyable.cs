@@ -15,7 +15,7 @@ namespace std
         public unsafe static void Assign(NativeCopyable* target,
                                       NativeCopyable* pointer)
         {
-            Module1.adt(target, pointer);
+            Module1.assign(target, pointer);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace std
         public unsafe static void Assign(NativeRef* target,
                                       NativeRef* pointer)
         {
-            Module1.ads(target, pointer);
+            Module1.assign(target, pointer);
         }
     }
 }

@@ -20,14 +20,14 @@ namespace std
                                       NativeSlot* pointer)
         {
             // Copies the value from pointer into target through the native assignment.
-            Module1.aju(target, pointer);
+            Module1.assign(target, pointer);
         }
 
         [SpecialName]
         public unsafe static void Destroy(NativeSlot* target)
         {
             // Runs the native destructor, so target must not be used again until it is assigned.
-            Module1.ajv(target);
+            Module1.destroy(target);
         }
     }
 }

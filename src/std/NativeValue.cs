@@ -20,14 +20,14 @@ namespace std
                                       NativeValue* pointer)
         {
             // Copies the value from pointer into target through the native assignment.
-            Module1.ajm(target, pointer);
+            Module1.assign(target, pointer);
         }
 
         [SpecialName]
         public unsafe static void Destroy(NativeValue* target)
         {
             // Runs the native destructor, so target must not be used again until it is assigned.
-            Module1.ajn(target);
+            Module1.destroy(target);
         }
     }
 }
