@@ -19,19 +19,19 @@ internal partial class Module1
 		Marshal.FreeHGlobal((IntPtr)ptr);
 	}
 
-	internal unsafe static void assign(std.NativeCopyable* target, std.NativeCopyable* pointer)
+	internal unsafe static void assign(std.NativeCopyable* target, std.NativeCopyable* source)
 	{
-		*target = *pointer;
+		*target = *source;
 	}
 
-	internal unsafe static void assign(std.NativeRef* target, std.NativeRef* pointer)
+	internal unsafe static void assign(std.NativeRef* target, std.NativeRef* source)
 	{
-		*target = *pointer;
+		*target = *source;
 	}
 
-	internal unsafe static void assign(std.NativeSlot* target, std.NativeSlot* pointer)
+	internal unsafe static void assign(std.NativeSlot* target, std.NativeSlot* source)
 	{
-		*target = *pointer;
+		*target = *source;
 	}
 
 	internal unsafe static void destroy(std.NativeSlot* target)
@@ -39,9 +39,9 @@ internal partial class Module1
 		*target = default(std.NativeSlot);
 	}
 
-	internal unsafe static void assign(std.NativeValue* target, std.NativeValue* pointer)
+	internal unsafe static void assign(std.NativeValue* target, std.NativeValue* source)
 	{
-		*target = *pointer;
+		*target = *source;
 	}
 
 	internal unsafe static void destroy(std.NativeValue* target)

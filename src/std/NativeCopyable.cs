@@ -13,9 +13,9 @@ namespace std
         /// </summary>
         [SpecialName]
         public unsafe static void Assign(NativeCopyable* target,
-                                      NativeCopyable* pointer)
+                                      NativeCopyable* source)
         {
-            Module1.assign(target, pointer);
+            Module1.assign(target, source);
         }
     }
 }

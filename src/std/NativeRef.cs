@@ -13,9 +13,9 @@ namespace std
         /// </summary>
         [SpecialName]
         public unsafe static void Assign(NativeRef* target,
-                                      NativeRef* pointer)
+                                      NativeRef* source)
         {
-            Module1.assign(target, pointer);
+            Module1.assign(target, source);
         }
     }
 }

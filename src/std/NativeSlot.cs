@@ -17,10 +17,10 @@ namespace std
     {
         [SpecialName]
         public unsafe static void Assign(NativeSlot* target,
-                                      NativeSlot* pointer)
+                                      NativeSlot* source)
         {
-            // Copies the value from pointer into target through the native assignment.
-            Module1.assign(target, pointer);
+            // Copies the value from source into target through the native assignment.
+            Module1.assign(target, source);
         }
 
         [SpecialName]
