@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using System.Security.Principal;
 using System.Windows.Forms;
 
 namespace teltaZa
@@ -52,12 +51,11 @@ namespace teltaZa
 		/// </summary>
 		private void picturePBOk_Click(object sender, EventArgs e)
 		{
-			bool flag = true;
 			this.editUserName.Enabled = false;
 			this.editPassword.Enabled = false;
 			this.editUserName.Refresh();
 			this.editPassword.Refresh();
-			if (this.Check_Auth() == flag)
+			if (this.Check_Auth())
 			{
 				// Close takes effect after this handler returns, so the fields are still
 				// re-enabled below on success.
@@ -95,14 +93,13 @@ namespace teltaZa
 
 		private void picturePB_Leave(object sender, EventArgs e)
 		{
-			global::System.Drawing.Color transparent = global::System.Drawing.Color.Transparent;
-			((PictureBox)sender).BackColor = transparent;
+			((PictureBox)sender).BackColor = Color.Transparent;
 		}
 
         private void ShortCut_F7(object sender, KeyEventArgs e)
 		{
 			// Fires for any focused control because the form sets KeyPreview to true.
-			if (e.KeyCode == global::System.Windows.Forms.Keys.F7 || e.KeyCode == global::System.Windows.Forms.Keys.Escape)
+			if (e.KeyCode == Keys.F7 || e.KeyCode == Keys.Escape)
 			{
 				base.Close();
 			}
@@ -110,7 +107,6 @@ namespace teltaZa
 
 		private void editPassword_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = true;
 			// Enter on the password field submits, with the same disable, check and close steps as
 			// the OK picture.
 			if (e.KeyChar == '\r')
@@ -119,7 +115,7 @@ namespace teltaZa
 				this.editPassword.Enabled = false;
 				this.editUserName.Refresh();
 				this.editPassword.Refresh();
-				if (this.Check_Auth() == flag)
+				if (this.Check_Auth())
 				{
 					base.Close();
 				}
