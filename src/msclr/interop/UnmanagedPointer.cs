@@ -20,7 +20,7 @@ namespace msclr.interop
             // A null pointer is never handed to the release call, so disposing with nothing
             // allocated does nothing.
             if (_ptr != null)
-                Module1.free((void*)_ptr);
+                Module1.free(_ptr);
         }
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -30,7 +30,6 @@ namespace msclr.interop
                 if (dis != null)
                 {
                     dis.Dispose();
-                    continue;
                 }
             }
         }
